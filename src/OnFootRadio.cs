@@ -2,12 +2,15 @@ using System;
 using System.Windows.Forms;
 using GTA;
 using GTA.Native;
-using GTA.Math;
 
 namespace Quaveria
 {
     public partial class OnFootRadio : Script
     {
+        private Keys RadioOn1, HeadPhoneSelect, Skip, Text;
+        private string statusText1;
+        private bool statusTextGxtEntry, TextOn, RadOn, PhonesOn, HatOn, ModOn;
+
         public OnFootRadio()
         {
             statusText1 = "OnFootRadio v1.3 Enabled";

@@ -8,12 +8,12 @@ namespace Quaveria
     public partial class OnFootRadio : Script
     {
         private Keys RadioOn1, HeadPhoneSelect, Skip, Text;
-        private string statusText1;
+        private string statusText;
         private bool statusTextGxtEntry, TextOn, RadOn, PhonesOn, HatOn, ModOn;
 
         public OnFootRadio()
         {
-            statusText1 = "OnFootRadio v1.3 Enabled";
+            statusText = "OnFootRadio v1.3 Enabled";
             TextOn = true;
             RadioOn1 = Settings.GetValue<Keys>("KEYS", "RadioOn", Keys.PageUp);
             HeadPhoneSelect = Settings.GetValue<Keys>("KEYS", "HeadPhones", Keys.Next);
@@ -25,7 +25,7 @@ namespace Quaveria
             KeyDown += RadioOn_KeyDown;
             KeyDown += HphoneSelect_KeyDown;
             KeyDown += SkipTrack_KeyDown;
-            KeyDown += TextTrue_KeyDown;
+            KeyDown += Text_KeyDown;
           
         }
 
@@ -62,11 +62,11 @@ namespace Quaveria
                 Function.Call(Hash.SET_TEXT_EDGE, 1, 0, 0, 0, 205);
 
                 if (statusTextGxtEntry)
-                    Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, statusText1);
+                    Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, statusText);
                 else
                 {
                     Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "STRING");
-                    Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, statusText1);
+                    Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, statusText);
                 }
 
                 Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, 0.0f, 0.78f);
@@ -166,7 +166,7 @@ namespace Quaveria
             }
         }
 
-        private void TextTrue_KeyDown(object sender, KeyEventArgs e)
+        private void Text_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Text)
             {

@@ -14,6 +14,7 @@ namespace Quaveria
         public OnFootRadio()
         {
             statusText = "OnFootRadio v1.3 Enabled";
+            statusTextGxtEntry = false;
             TextOn = true;
             RadioOn1 = Settings.GetValue<Keys>("KEYS", "RadioOn", Keys.PageUp);
             HeadPhoneSelect = Settings.GetValue<Keys>("KEYS", "HeadPhones", Keys.Next);

@@ -27,33 +27,28 @@ namespace Quaveria
             KeyDown += HphoneSelect_KeyDown;
             KeyDown += SkipTrack_KeyDown;
             KeyDown += Text_KeyDown;
-          
         }
 
         private void RadioTick(object sender, EventArgs e)
         {
             Ped player = Game.Player.Character;
-              if (ModOn)
+            if (ModOn)
             {
-
                 Function.Call((Hash)0x3B4BF5F0859204D9, false);
-
             }
 
             if (player.IsDead)
             {
-                 Function.Call(Hash.REMOVE_PED_HELMET, player, true);
-                 Function.Call(Hash.SET_MOBILE_RADIO_ENABLED_DURING_GAMEPLAY, false);
-                 RadOn = false;
-                 PhonesOn = false;
-                 HatOn = false;
-                 ModOn = false;
+                Function.Call(Hash.REMOVE_PED_HELMET, player, true);
+                Function.Call(Hash.SET_MOBILE_RADIO_ENABLED_DURING_GAMEPLAY, false);
+                RadOn = false;
+                PhonesOn = false;
+                HatOn = false;
+                ModOn = false;
             }
 
             if (RadOn && TextOn)
             {
-
-
                 Function.Call(Hash.SET_TEXT_FONT, 1);
                 Function.Call(Hash.SET_TEXT_SCALE, 0.45f, 0.45f);
                 Function.Call(Hash.SET_TEXT_COLOUR, 255, 255, 255, 255);
@@ -80,7 +75,7 @@ namespace Quaveria
             {
                 Ped player = Game.Player.Character;
 
-                if (ModOn )
+                if (ModOn)
                 {
                     Function.Call(Hash.REMOVE_PED_HELMET, player, true);
                     Function.Call(Hash.SET_MOBILE_RADIO_ENABLED_DURING_GAMEPLAY, false);
@@ -101,7 +96,6 @@ namespace Quaveria
                     PhonesOn = true;
                     ModOn = true;
                     Print("OnFootRadio On");
-                   
                 }
             }
         }
@@ -117,7 +111,6 @@ namespace Quaveria
                     Function.Call(Hash.PLAY_SOUND_FRONTEND, -1, "NAV_UP_DOWN", "HUD_FRONTEND_DEFAULT_SOUNDSET", 0);
                     HatOn = false;
                     Print("HeadPhones Off");
-
                 }
                 else if (PhonesOn && !HatOn)
                 {
@@ -127,7 +120,6 @@ namespace Quaveria
 
                     if (Game.Player.Character.Model.Hash == new Model("player_zero").Hash)
                     {
-
                         Ped player = Game.Player.Character;
                         Function.Call(Hash.SET_PED_HELMET, player, true);
                         Function.Call(Hash.SET_PED_HELMET_PROP_INDEX, player, 13);
@@ -146,12 +138,9 @@ namespace Quaveria
                         Function.Call(Hash.SET_PED_HELMET, player, true);
                         Function.Call(Hash.SET_PED_HELMET_PROP_INDEX, player, 13);
                         Function.Call(Hash.GIVE_PED_HELMET, player, true, 4096, -1);
-
                     }
                 }
-
             }
-
         }
 
         private void SkipTrack_KeyDown(object sender, KeyEventArgs e)

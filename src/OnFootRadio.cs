@@ -7,7 +7,7 @@ namespace Quaveria
 {
     public partial class OnFootRadio : Script
     {
-        private Keys RadioOn1, HeadPhoneSelect, Skip, Text;
+        private Keys RadioOn, HeadPhoneSelect, Skip, Text;
         private string statusText;
         private bool statusTextGxtEntry, TextOn, RadOn, PhonesOn, HatOn, ModOn;
 
@@ -16,7 +16,7 @@ namespace Quaveria
             statusText = "OnFootRadio v1.3 Enabled";
             statusTextGxtEntry = false;
             TextOn = true;
-            RadioOn1 = Settings.GetValue<Keys>("KEYS", "RadioOn", Keys.PageUp);
+            RadioOn = Settings.GetValue<Keys>("KEYS", "RadioOn", Keys.PageUp);
             HeadPhoneSelect = Settings.GetValue<Keys>("KEYS", "HeadPhones", Keys.Next);
             Skip = Settings.GetValue<Keys>("KEYS", "SkipTrack", Keys.Delete);
             Text = Settings.GetValue<Keys>("KEYS", "Text", Keys.End);
@@ -71,7 +71,7 @@ namespace Quaveria
 
         private void RadioOn_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == RadioOn1)
+            if (e.KeyCode == RadioOn)
             {
                 Ped player = Game.Player.Character;
 

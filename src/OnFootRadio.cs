@@ -17,7 +17,7 @@ namespace Quaveria
             statusTextGxtEntry = false;
             TextOn = true;
             RadioOn = Settings.GetValue<Keys>("KEYS", "RadioOn", Keys.PageUp);
-            HeadPhoneSelect = Settings.GetValue<Keys>("KEYS", "HeadPhones", Keys.Next);
+            HeadPhoneSelect = Settings.GetValue<Keys>("KEYS", "HeadPhones", Keys.PageDown);
             Skip = Settings.GetValue<Keys>("KEYS", "SkipTrack", Keys.Delete);
             Text = Settings.GetValue<Keys>("KEYS", "Text", Keys.End);
 
